@@ -42,6 +42,23 @@ public class ShadowTests
 	}
 
 	[Fact]
+	public void MessageQueueKeepsTheNewestMaxQueue()
+	{
+		Drain();
+		ModelHost_Messages.MaxQueue = 2;
+		try {
+			foreach( string text in new[]{ "a", "b", "c" } ){
+				ModelItem_Message message = new ModelItem_Message();
+				message.text = text;
+				ModelHost_Messages.instance.EnqueueMessage( message );
+			}
+			Assert.Equal( new[]{ "b", "c" }, Array.ConvertAll( ModelHost_Messages.instance.queue.ToArray(), m => m.text ) );
+		} finally {
+			ModelHost_Messages.MaxQueue = 5;
+		}
+	}
+
+	[Fact]
 	public void AwardsLoadAndCount()
 	{
 		ModelHost_Awards.instance.Load( ShadowJSON.Parse( "[{\"Name\":\"LevelsWon\",\"Counter\":1,\"Target\":3}]" ) );

@@ -1,5 +1,5 @@
 /*
- * Bounded FIFO of recent messages: enqueueing drops the oldest entries beyond five, and dequeuing
+ * Bounded FIFO of recent messages: enqueueing drops the oldest entries beyond MaxQueue, and dequeuing
  * returns null when nothing is queued.
  */
 using System.Collections;
@@ -20,9 +20,9 @@ public class ModelHost_Messages : ModelHost<ModelHost_Messages, ModelItem_Messag
 	{
 		_queue.Enqueue(message);
 
-		// With five messages held, enqueueing a sixth pushes the count to 6 and removes the
-		// oldest, leaving 5.
-		while (_queue.Count > 5)
+		// With MaxQueue messages held, enqueueing one more pushes the count past it and removes
+		// the oldest, leaving MaxQueue.
+		while (_queue.Count > MaxQueue)
 			_queue.Dequeue();
 	}
 	public ModelItem_Message DequeueMessage()
