@@ -1,7 +1,7 @@
 /*
  * A building of a level and its owner. The static tables, indexed by (int)Production.ID, are filled
- * by ModelHost_Buildings; the jagged ones hold one value per level. Route is the way from a
- * building, walked from the trajectory's last node to node 0.
+ * by ModelHost_Buildings; the jagged ones hold five values, one per building level. Route is the
+ * way from a building, walked from the trajectory's last node to node 0.
  */
 using System;
 using System.Collections.Generic;
