@@ -18,6 +18,7 @@ public class GameplayTests
 		Assert.Equal( Model_LevelItem_Army.Type.Strong, Model_LevelItem_Building.armyType[ (int)Production.ID.Strong ] );
 		Assert.Equal( 2.2f, Model_LevelItem_Building.ratingForProtect[ (int)Production.ID.Regenerate ] );
 		Assert.Equal( 0.275f, Model_LevelItem_Building.costEffect[ (int)Production.ID.Regenerate ][1] );
+		Assert.Equal( 0.275f, Model_LevelItem_Building.costEffect[ (int)Production.ID.Speed ][1] );
 		Assert.Equal( 2f, Model_LevelItem_Building.armySpeed[ (int)Production.ID.Runner ][4] );
 		Assert.Equal( 0f, Model_LevelItem_Building.buildingPower[ (int)Production.ID.Normal ][0] );
 	}

@@ -51,8 +51,8 @@ namespace LorvoTix.BattleTime.Gameplay
 
 			// Power, Population
 			Model_LevelItem_Building.armyType[ (int)Production.ID.Regenerate ] = Model_LevelItem_Army.Type.Normal;
-			// Regenerate is the only type whose costEffect is nonzero and falls as the index
-			// rises, from 0.3 to 0.2 in steps of 0.025. It is paired with a radiusEffect that
+			// Regenerate and Speed are the only types whose costEffect is nonzero; it falls as the
+			// index rises, from 0.3 to 0.2 in steps of 0.025. It is paired with a radiusEffect that
 			// grows from 110 to 150 by 10.
 			Model_LevelItem_Building.ratingForAttack[ (int)Production.ID.Regenerate ] = 1.0f;
 			Model_LevelItem_Building.ratingForSupport[ (int)Production.ID.Regenerate ] = 1.0f;
@@ -139,13 +139,11 @@ namespace LorvoTix.BattleTime.Gameplay
 			Model_LevelItem_Building.ratingForSupport[ (int)Production.ID.Speed ] = 1.0f;
 			Model_LevelItem_Building.ratingForProtect[ (int)Production.ID.Speed ] = 2.2f;
 			Model_LevelItem_Building.ratingForUpgrade[ (int)Production.ID.Speed ] = 2.0f;
-			// Apart from capture (1.5 against 1.6) and costEffect, every rating and row here
-			// equals Regenerate's.
+			// Apart from capture (1.5 against 1.6), every rating and row here equals Regenerate's.
 			Model_LevelItem_Building.ratingForCapture[ (int)Production.ID.Speed ] = 1.5f;
 			Model_LevelItem_Building.radiusEffect[ (int)Production.ID.Speed ] = new float[5]{ 110f, 120f, 130f, 140f, 150f };
 			Model_LevelItem_Building.initialPopulation[ (int)Production.ID.Speed ] = new float[5]{ 10f, 20f, 30f, 40f, 50f };
-			// Speed's costEffect is a flat 64 at every index, far above Regenerate's fractions.
-			Model_LevelItem_Building.costEffect[ (int)Production.ID.Speed ] = new float[5]{ 64f, 64f, 64f, 64f, 64f };
+			Model_LevelItem_Building.costEffect[ (int)Production.ID.Speed ] = new float[5]{ 0.3f, 0.275f, 0.25f, 0.225f, 0.2f };
 			Model_LevelItem_Building.costUpgrade[ (int)Production.ID.Speed ] = new float[5]{ 5f, 10f, 15f, 20f, 25f };
 			Model_LevelItem_Building.armyArmor[ (int)Production.ID.Speed ] = new float[5]{ 1f, 1f, 1f, 1f, 1f };
 			Model_LevelItem_Building.armyPower[ (int)Production.ID.Speed ] = new float[5]{ 1f, 1f, 1f, 1f, 1f };
