@@ -11,6 +11,7 @@ using System.Linq;
 using System;
 using LorvoTix.Shadow;
 using System.Xml;
+using System.Globalization;
 
 public class SFParser {
 	public SFObject m_Root = new SFObject("Root");
@@ -72,13 +73,13 @@ public class SFParser {
 
 		public System.Single ValueSingle {
 			get {
-				return System.Convert.ToSingle(m_Value);
+				return System.Convert.ToSingle(m_Value, CultureInfo.InvariantCulture);
 			}
 		}
 
 		public int ValueInt32 {
 			get {
-				return System.Convert.ToInt32(m_Value);
+				return System.Convert.ToInt32(m_Value, CultureInfo.InvariantCulture);
 			}
 		}
 
@@ -95,8 +96,8 @@ public class SFParser {
 		public Vector2 ValueVector2{
 			get {
 				return new Vector2(
-					System.Convert.ToSingle(Value.Split(' ')[0]),
-					System.Convert.ToSingle(Value.Split(' ')[1])
+					System.Convert.ToSingle(Value.Split(' ')[0], CultureInfo.InvariantCulture),
+					System.Convert.ToSingle(Value.Split(' ')[1], CultureInfo.InvariantCulture)
 				);
 			}
 		}
@@ -104,9 +105,9 @@ public class SFParser {
 		public Vector3 ValueVector3{
 			get {
 				return new Vector3(
-					System.Convert.ToSingle(Value.Split(' ')[0]),
-					System.Convert.ToSingle(Value.Split(' ')[1]),
-					System.Convert.ToSingle(Value.Split(' ')[2])
+					System.Convert.ToSingle(Value.Split(' ')[0], CultureInfo.InvariantCulture),
+					System.Convert.ToSingle(Value.Split(' ')[1], CultureInfo.InvariantCulture),
+					System.Convert.ToSingle(Value.Split(' ')[2], CultureInfo.InvariantCulture)
 				);
 			}
 		}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using Xunit;
 
 public class SFParserTests
@@ -24,6 +25,12 @@ public class SFParserTests
 		Assert.Equal( 7, nodes[0].ValueList[0].ValueInt32 );
 		Assert.True( nodes[0].ValueList[1].ValueBoolean );
 		Assert.Equal( 6f, nodes[1].ValueList[0].ValueVector2.y );
+
+		// Numbers read the same on a device whose locale writes a decimal comma.
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo( "de-DE" );
+		try { Assert.Equal( 1.5f, values[0].ValueSingle ); Assert.Equal( 1.5f, new SFParser.SFValue( "at", "1.5 2" ).ValueVector2.x ); }
+		finally { CultureInfo.CurrentCulture = culture; }
 
 		// A second load replaces the first.
 		parser.LoadXML( "<level><obj-Only/></level>", null, null, null );
