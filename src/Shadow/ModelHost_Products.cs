@@ -12,9 +12,9 @@ public class ModelHost_Products : ModelHost<ModelHost_Products, ModelItem_Produc
   public void InitializeProduct(Product product)
   {
     // A store product with no matching item is ignored.
-    ModelItem_Product host = GetItem(product.definition.id);
-    if (host != null) {
-      host.InitializeProduct(product);
+    ModelItem_Product item = GetItem(product.definition.id);
+    if (item != null) {
+      item.InitializeProduct(product);
     } 
   }
 }
