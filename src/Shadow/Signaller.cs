@@ -55,7 +55,7 @@ namespace LorvoTix.Shadow {
         return _instance;
       }
     }
-    protected virtual void OnDispatch(T type1) {
+    protected virtual void OnDispatch(T value) {
     }
     void OnInstantiate() {
       AddListener(OnDispatch);
