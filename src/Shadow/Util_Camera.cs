@@ -34,8 +34,8 @@ namespace LorvoTix.Shadow
 
             // The current size is rounded before comparing. For example, aspect 2.0 is above the
             // threshold and gives 640 / 2 = 320, while aspect 1.5 gives 384.
-            int newOrthographicSize = Mathf.RoundToInt(thisCamera.orthographicSize);
-            int defaultOrthographicSize = newOrthographicSize;
+            int currentOrthographicSize = Mathf.RoundToInt(thisCamera.orthographicSize);
+            int defaultOrthographicSize;
             if (thisCamera.aspect > 1.6666666f)
             {
                 defaultOrthographicSize = Mathf.RoundToInt(640f / thisCamera.aspect);
@@ -47,7 +47,7 @@ namespace LorvoTix.Shadow
 
             // Size and scale are written only when they differ, so frames with no change do
             // nothing.
-            if (newOrthographicSize != defaultOrthographicSize)
+            if (currentOrthographicSize != defaultOrthographicSize)
             {
                 thisCamera.orthographicSize = defaultOrthographicSize;
 
