@@ -112,7 +112,7 @@ namespace LorvoTix.BattleTime.Gameplay
 			if( routeLength-doneRouteLength < 48f ){
 				transparency = (routeLength-doneRouteLength)/48f*255f;
 			}
-			transparency = Mathf.Min( (float)_army.color.a, transparency );
+			transparency = Mathf.Min( _army.color.a, transparency );
 		}
 
 		//------------------------------------------------------------------------------
@@ -169,7 +169,6 @@ namespace LorvoTix.BattleTime.Gameplay
 				// Goal way
 				currentNode = _army._route.trajectory[0];
 				goal = true;
-				return ;
 			}
 		}
 	}
