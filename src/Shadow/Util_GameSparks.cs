@@ -9,10 +9,6 @@ namespace LorvoTix.Shadow
 	public class Util_GameSparks : MonoBehaviour {
         private static Util_GameSparks instance = null;
 
-        public Util_GameSparks() { }
-
-        static Util_GameSparks() { }
-
         /// <summary>
         /// The first instance renames its object, adds GameSparksUnity and survives scene loads;
         /// any later copy destroys its whole GameObject.
